@@ -81,6 +81,7 @@ namespace TreeViewMultiSelect.TreeView
             foreach (var item in selectedItem.ParentTreeView.SelectedItems)
             {
                 var rtvi = selectedItem.ParentTreeView.ItemContainerGenerator.ContainerFromItem(item) as RadTreeViewItem;
+                if (rtvi == null) continue;
                 rtvi.Background = (System.Windows.Media.Brush)rtvi.FindResource("ListItemSelect");
             }
         }

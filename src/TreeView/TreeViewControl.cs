@@ -27,18 +27,18 @@ namespace TreeViewMultiSelect.TreeView
             var itemsControl = GetTemplateChild("mainList") as RadTreeView;
             if (itemsControl != null)
             {
-                itemsControl.Selected += ListBox_Selected;
-                itemsControl.Unselected += ListBox_UnSelected;
+                itemsControl.Selected += MainList_Selected;
+                itemsControl.Unselected += MainList_Unselected;
             }
         }
 
-        private void ListBox_UnSelected(object sender, Telerik.Windows.RadRoutedEventArgs e)
+        private void MainList_Unselected(object sender, Telerik.Windows.RadRoutedEventArgs e)
         {
             var container = e.OriginalSource as RadTreeViewItem;
             DeHighlightItem(container);
         }
 
-        private void ListBox_Selected(object sender, Telerik.Windows.RadRoutedEventArgs e)
+        private void MainList_Selected(object sender, Telerik.Windows.RadRoutedEventArgs e)
         {
             // OriginalSource is the item container whose selection changed, not the sender.
             var container = e.OriginalSource as RadTreeViewItem;

@@ -69,9 +69,9 @@ namespace TreeViewMultiSelect.TreeView
             return itemCollection;
         }
 
-        private void DeHighlightItem(RadTreeViewItem selectedItem)
+        private void DeHighlightItem(RadTreeViewItem unselectedItem)
         {
-            selectedItem.Background = (System.Windows.Media.Brush)FindResource("ListItemUnSelect");
+            unselectedItem.Background = (System.Windows.Media.Brush)FindResource("ListItemUnSelect");
         }
 
         private void HighlightItem(RadTreeViewItem selectedItem)
